@@ -1,0 +1,7 @@
+namespace Misemoa
+{
+    public class Message
+    {
+        public string text { get; set; }
+    }
+}

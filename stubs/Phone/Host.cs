@@ -57,9 +57,9 @@ namespace Phone
             }
         }
 
-        public static bool WaitForPopups()
+        public static void WaitForPopups()
         {
-            return SpinWait.SpinUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, TimeSpan.FromSeconds(10));
+            SpinWait.SpinUntil(() => PopupNavigation.Instance.PopupStack.Count == 0, TimeSpan.FromSeconds(10));
         }
 
         /// <summary>

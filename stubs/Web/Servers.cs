@@ -26,7 +26,7 @@ namespace Web
         /// Points the app's hosts at this machine and starts both servers, which read the station
         /// files in dataFolder again at each request.
         /// </summary>
-        public static WebApplication Start(string dataFolder)
+        public static void Start(string dataFolder)
         {
             PointHostsHere();
 
@@ -43,7 +43,6 @@ namespace Web
             app.MapPost("/Kakao/GetAirBoxInfo", () => Envelope(Stations(dataFolder, "GetAirBoxInfo")));
             app.MapGet("/map/korea/", () => MapPage(Stations(dataFolder, "aqicn")));
             app.Start();
-            return app;
         }
 
         /// <summary>

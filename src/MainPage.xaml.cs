@@ -16,6 +16,7 @@ using System.Net.Http;
 using System.Net.Mail;
 using Plugin.LatestVersion;
 using System.Globalization;
+using System.Threading.Tasks;
 
 namespace Misemoa
 {
@@ -33,6 +34,7 @@ namespace Misemoa
         private string secondAddress = "dustinfo-backup.example";
         private string airKoreaRoute = "GetLocationInfo";
         private string airBoxRoute = "GetAirBoxInfo";
+        private static readonly HttpClient client = new HttpClient();
 
         /// <summary>
         /// Same coordinates as the initial map centre in InitMap.
@@ -372,12 +374,12 @@ namespace Misemoa
                     var currentPosition = new Position(position.Latitude, position.Longitude);
                     // Zooms to a 3-mile radius around the fix.
                     map.MoveToRegion(MapSpan.FromCenterAndRadius(currentPosition, Distance.FromMiles(3)));
-                    await loadingPage.Navigation.PopPopupAsync();
                 }
+                await loadingPage.Navigation.PopPopupAsync();
             }
             catch(Exception ex)
             {
-                
+                await Navigation.PopPopupAsync();
             }
         }
 
@@ -413,10 +415,17 @@ namespace Misemoa
             LodingPage loadingPage = new LodingPage("데이터를 지도에 표시하는 중입니다.");
             await Navigation.PushPopupAsync(loadingPage);
 
-            // Both fetches are synchronous, so they start only after the popup is pushed. The
-            // popup is popped only after both have added their pins.
-            GetAirBoxData();
-            GetAirKoreaData();
+            try
+            {
+                // The requests run off the UI thread, one after the other. A failed request adds no
+                // more pins, and the popup is popped in every case.
+                await GetAirBoxData();
+                await GetAirKoreaData();
+            }
+            catch (Exception ex)
+            {
+
+            }
 
             try
             {
@@ -430,11 +439,11 @@ namespace Misemoa
 
         }
 
-       private void GetAirBoxData()
+       private async Task GetAirBoxData()
         {
             // The response is an envelope whose message.text holds the station list as a JSON
             // string. That string needs a second deserialization.
-            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(GetPostData(airBoxRoute));
+            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airBoxRoute)));
 
             // A null envelope or an empty text adds no pins for this network.
             if (rootOjb != null && !string.IsNullOrEmpty(rootOjb.message.text))
@@ -445,9 +454,9 @@ namespace Misemoa
             }
         }
 
-        private void GetAirKoreaData()
+        private async Task GetAirKoreaData()
         {
-            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(GetPostData(airKoreaRoute));
+            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airKoreaRoute)));
 
             if (rootOjb != null && !string.IsNullOrEmpty(rootOjb.message.text))
             {
@@ -475,42 +484,48 @@ namespace Misemoa
             LodingPage loadingPage = new LodingPage("AQI 데이터를 지도에 표시하는 중입니다.");
             await Navigation.PushPopupAsync(loadingPage);
 
-            HttpClient client = new HttpClient();
-            // This scrapes an HTML page. The part after '#' is a client-side fragment and is not
-            // sent to the server.
-            HttpResponseMessage response = await client.GetAsync("https://aqicn.org/map/korea/#@g/36.23/127.3178/8z");
-            string responseText = await response.Content.ReadAsStringAsync();
-
-            if (!string.IsNullOrEmpty(responseText))
+            try
             {
-                // 16 is the length of "mapInitWithData(". The substring starts just after the
-                // opening parenthesis of the last call on the page.
-                var removeText1 = responseText.Substring(responseText.LastIndexOf("mapInitWithData(") + 16);
-                // Cuts at the first "],{" and keeps the ']', which leaves only the first argument.
-                // For example, "[{..},{..}],{..})" becomes "[{..},{..}]".
-                var removeText2 = removeText1.Remove(removeText1.IndexOf("],{")+1);
+                // This scrapes an HTML page. The part after '#' is a client-side fragment and is not
+                // sent to the server.
+                HttpResponseMessage response = await client.GetAsync("https://aqicn.org/map/korea/#@g/36.23/127.3178/8z");
+                string responseText = await response.Content.ReadAsStringAsync();
 
-                List<AiQcn> locationList = JsonConvert.DeserializeObject<List<AiQcn>>(removeText2);
-
-                foreach (AiQcn location in locationList)
+                if (!string.IsNullOrEmpty(responseText))
                 {
-                    // Entries whose aqi is "-" get no pin.
-                    if (location.aqi != "-")
+                    // 16 is the length of "mapInitWithData(". The substring starts just after the
+                    // opening parenthesis of the last call on the page.
+                    var removeText1 = responseText.Substring(responseText.LastIndexOf("mapInitWithData(") + 16);
+                    // Cuts at the first "],{" and keeps the ']', which leaves only the first argument.
+                    // For example, "[{..},{..}],{..})" becomes "[{..},{..}]".
+                    var removeText2 = removeText1.Remove(removeText1.IndexOf("],{")+1);
+
+                    List<AiQcn> locationList = JsonConvert.DeserializeObject<List<AiQcn>>(removeText2);
+
+                    foreach (AiQcn location in locationList)
                     {
-                        CustomPin pin = new CustomPin
+                        // Entries whose aqi is "-" get no pin.
+                        if (location.aqi != "-")
                         {
-                            Type = PinType.SearchResult,
-                            Position = new Position(double.Parse(location.g[0]), double.Parse(location.g[1])),
-                            Address = SourceDataType.AIQCN,
-                            Id = location.x,
-                            Label = location.aqi
-                        };
+                            CustomPin pin = new CustomPin
+                            {
+                                Type = PinType.SearchResult,
+                                Position = new Position(double.Parse(location.g[0], CultureInfo.InvariantCulture), double.Parse(location.g[1], CultureInfo.InvariantCulture)),
+                                Address = SourceDataType.AIQCN,
+                                Id = location.x,
+                                Label = location.aqi
+                            };
 
 
-                        map.Pins.Add(pin);
-                        map.CustomPins.Add(pin);
+                            map.Pins.Add(pin);
+                            map.CustomPins.Add(pin);
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+
             }
 
             try
@@ -530,7 +545,7 @@ namespace Misemoa
                 CustomPin pin = new CustomPin
                 {
                     Type = PinType.SearchResult,
-                    Position = new Position(double.Parse(location.y), double.Parse(location.x)),
+                    Position = new Position(double.Parse(location.y, CultureInfo.InvariantCulture), double.Parse(location.x, CultureInfo.InvariantCulture)),
                     Address = sourceDataType,
                     Id = location.ID,
                     Label = location.pm25Value.Split('.')[0]
@@ -558,24 +573,28 @@ namespace Misemoa
             tRequest.ContentLength = byteDataParams.Length;
 
             //  전송
-            Stream reqStream = tRequest.GetRequestStream();
-            reqStream.Write(byteDataParams, 0, byteDataParams.Length);
-            reqStream.Close();
+            using (Stream reqStream = tRequest.GetRequestStream())
+            {
+                reqStream.Write(byteDataParams, 0, byteDataParams.Length);
+                reqStream.Close();
+            }
 
             //  응답
-            WebResponse tResponse = tRequest.GetResponse();
-            System.Console.WriteLine(((HttpWebResponse)tResponse).StatusDescription);
+            using (WebResponse tResponse = tRequest.GetResponse())
+            {
+                System.Console.WriteLine(((HttpWebResponse)tResponse).StatusDescription);
 
-            Stream responseDataStream = tResponse.GetResponseStream();
-            StreamReader responseReader = new StreamReader(responseDataStream);
-            // The whole body is returned as text, and the caller deserializes it.
-            String responseFromServer = responseReader.ReadToEnd();
+                Stream responseDataStream = tResponse.GetResponseStream();
+                StreamReader responseReader = new StreamReader(responseDataStream);
+                // The whole body is returned as text, and the caller deserializes it.
+                String responseFromServer = responseReader.ReadToEnd();
 
-            responseReader.Close();
-            responseDataStream.Close();
-            tResponse.Close();
+                responseReader.Close();
+                responseDataStream.Close();
+                tResponse.Close();
 
-            return responseFromServer;
+                return responseFromServer;
+            }
         }
       
         private async void CheckLastversion()

@@ -22,6 +22,7 @@ namespace Phone
         /// </summary>
         public static App StartApp()
         {
+            SynchronizationContext.SetSynchronizationContext(new MainThread());
             Device.PlatformServices = new PlatformServices();
             DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
             DependencyService.Register<IInterstitialAd, InterstitialAd>();
@@ -33,10 +34,12 @@ namespace Phone
         }
 
         /// <summary>
-        /// A button's text taps that button; a number N taps the N-th image with a tap gesture.
+        /// A button's text taps that button; a number N taps the N-th image with a tap gesture. An
+        /// open popup covers the page, so the tap waits until none is open (10 s at most).
         /// </summary>
         public static void Tap(App app, string tap)
         {
+            WaitForPopups();
             List<View> views = Views(((ContentPage)app.MainPage).Content).ToList();
             Image image = int.TryParse(tap, out int number)
                 ? views.OfType<Image>().Where(view => view.GestureRecognizers.Count > 0).ElementAtOrDefault(number - 1)

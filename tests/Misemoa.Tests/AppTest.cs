@@ -61,6 +61,7 @@ namespace Misemoa.Tests
 
         public void Dispose()
         {
+            Host.WaitForPopups();
             Console.SetOut(console);
             Environment.SetEnvironmentVariable("PHONE_PLATFORM", null);
             Environment.SetEnvironmentVariable("GPS_POSITION", null);

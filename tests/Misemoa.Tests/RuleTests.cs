@@ -71,16 +71,61 @@ namespace Misemoa.Tests
         }
 
         [Fact]
-        public void WithNoGpsFixTheMapStaysAndTheLoadingPopupStaysOpen()
+        public void WithNoGpsFixTheMapStaysAndTheLoadingPopupCloses()
         {
             App app = Host.StartApp();
-            Host.WaitForPopups();
 
             Host.Tap(app, "1");
 
-            Assert.Single(PopupNavigation.Instance.PopupStack);
-            app.MainPage.Navigation.PopPopupAsync();
+            Assert.Empty(PopupNavigation.Instance.PopupStack);
             Assert.Contains("map: 36.00677876098392, 127.66082354552458, radius 200 km", Screen(app));
+        }
+
+        [Fact]
+        public void AFailedRequestAddsNoMorePinsAndTheLoadingPopupCloses()
+        {
+            // The servers' stand-in answers 500 for a station file that is not JSON.
+            Write("GetLocationInfo", "not json");
+
+            string screen = Screen(Host.StartApp());
+
+            Assert.DoesNotContain("AIRKOREA", screen);
+            Assert.Contains("pin: AIRBOX 12 35.1, 128.1", screen);
+            Assert.DoesNotContain("popup:", screen);
+        }
+
+        [Fact]
+        public void AnAqiPageWithoutAStationListAddsNoAqiPinsAndTheLoadingPopupCloses()
+        {
+            Write("aqicn", "{}");
+            App app = Host.StartApp();
+
+            Host.Tap(app, "AQI 보기");
+            string screen = Screen(app);
+
+            Assert.DoesNotContain("AIQCN", screen);
+            Assert.DoesNotContain("popup:", screen);
+        }
+
+        [Fact]
+        public void InACultureWithADecimalCommaThePinsStayAtTheStations()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                App app = Host.StartApp();
+
+                Host.Tap(app, "AQI 보기");
+                string screen = Screen(app);
+
+                Assert.Contains("pin: AIRKOREA 23 37.1, 127.1", screen);
+                Assert.Contains("pin: AIQCN 55 33.1, 126.1", screen);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
     }
 }

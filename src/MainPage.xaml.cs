@@ -390,7 +390,10 @@ namespace Misemoa
 
             var position = await locator.GetPositionAsync(TimeSpan.FromTicks(10000));
 
-            currentPosition = new Position(position.Latitude, position.Longitude);
+            if (position != null)
+            {
+                currentPosition = new Position(position.Latitude, position.Longitude);
+            }
         }
 
         private void InitMap()

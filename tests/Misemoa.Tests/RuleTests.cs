@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 
 using Phone;
-using Rg.Plugins.Popup.Extensions;
 using Rg.Plugins.Popup.Services;
 using Xunit;
 

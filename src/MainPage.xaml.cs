@@ -67,7 +67,7 @@ namespace Misemoa
                 Padding = new Thickness(5, 3, 10, 3)
             };
 
-            Label lavel1 = new Label
+            Label labelTitle = new Label
             {
                 Text = "(Mimo) 미세모아",
                 TextColor = Color.White,
@@ -104,11 +104,11 @@ namespace Misemoa
                 }));
 
 
-            topLayout.Children.Add(lavel1);
+            topLayout.Children.Add(labelTitle);
             topLayout.Children.Add(imgLocation);
             topLayout.Children.Add(imgRefresh);
 
-            StackLayout horizontalLayout2 = new StackLayout
+            StackLayout legendLayout = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
@@ -126,28 +126,28 @@ namespace Misemoa
 
             // These colours are only used for the legend labels below. The thresholds in the label
             // text are display text only.
-            Color greenColor1 = Color.FromRgb(50, 161, 255);
-            Color greenColor2 = Color.FromRgb(0, 199, 60);
+            Color blueColor = Color.FromRgb(50, 161, 255);
+            Color greenColor = Color.FromRgb(0, 199, 60);
             Color orangeColor = Color.FromRgb(253, 155, 90);
             Color redColor = Color.FromRgb(255, 89, 89);
 
-            Label lavelBlank = new Label
+            Label labelGood = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "좋음 <15",
-                TextColor = greenColor1,
+                TextColor = blueColor,
                 FontSize = 15
             };
 
-            Label lavelBlue = new Label
+            Label labelNormal = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "보통 <35",
-                TextColor = greenColor2,
+                TextColor = greenColor,
                 FontSize = 15
             };
 
-            Label lavelBlue2 = new Label
+            Label labelBad = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "나쁨 <75",
@@ -155,7 +155,7 @@ namespace Misemoa
                 FontSize = 15
             };
 
-            Label lavelRed = new Label
+            Label labelVeryBad = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "매우나쁨 >75",
@@ -163,14 +163,14 @@ namespace Misemoa
                 FontSize = 15
             };
 
-            labelLayout.Children.Add(lavelBlank);
-            labelLayout.Children.Add(lavelBlue);
-            labelLayout.Children.Add(lavelBlue2);
-            labelLayout.Children.Add(lavelRed);
+            labelLayout.Children.Add(labelGood);
+            labelLayout.Children.Add(labelNormal);
+            labelLayout.Children.Add(labelBad);
+            labelLayout.Children.Add(labelVeryBad);
 
-            horizontalLayout2.Children.Add(labelLayout);
+            legendLayout.Children.Add(labelLayout);
 
-            StackLayout horizontalLayout3 = new StackLayout
+            StackLayout networkLayout = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 BackgroundColor = Color.FromRgb(159, 194, 254),
@@ -178,7 +178,7 @@ namespace Misemoa
                 Padding = new Thickness(5, 3, 5, 3)
             };
 
-            Label labelAir = new Label
+            Label labelAirKorea = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "AirKorea ",
@@ -186,7 +186,7 @@ namespace Misemoa
                 FontSize = 15
             };
 
-            Label labelAir2 = new Label
+            Label labelAirBox = new Label
             {
                 VerticalTextAlignment = TextAlignment.Center,
                 Text = "AirBox ",
@@ -202,11 +202,11 @@ namespace Misemoa
                 FontSize = 15
             };
 
-            horizontalLayout3.Children.Add(labelAir);
-            horizontalLayout3.Children.Add(labelAir2);
-            horizontalLayout3.Children.Add(labelAqi);
+            networkLayout.Children.Add(labelAirKorea);
+            networkLayout.Children.Add(labelAirBox);
+            networkLayout.Children.Add(labelAqi);
 
-             StackLayout horizontalLayout4 = new StackLayout
+             StackLayout buttonLayout = new StackLayout
             {
                 Orientation = StackOrientation.Horizontal,
                 BackgroundColor = Color.FromRgb(159, 194, 254),
@@ -248,11 +248,11 @@ namespace Misemoa
 
             refreshButton.Clicked += RefreshButton_Clicked;
 
-            horizontalLayout4.Children.Add(aiqcnButton);
-            horizontalLayout4.Children.Add(boxView1);
-            horizontalLayout4.Children.Add(refreshButton);
-            horizontalLayout4.Children.Add(boxView2);
-            horizontalLayout4.Children.Add(updateButton);
+            buttonLayout.Children.Add(aiqcnButton);
+            buttonLayout.Children.Add(boxView1);
+            buttonLayout.Children.Add(refreshButton);
+            buttonLayout.Children.Add(boxView2);
+            buttonLayout.Children.Add(updateButton);
 
             StackLayout navigationStackLayout = new StackLayout();
 
@@ -261,12 +261,12 @@ namespace Misemoa
             navigationStackLayout.Spacing = 0;
 
             navigationStackLayout.Children.Add(topLayout);
-            navigationStackLayout.Children.Add(horizontalLayout2);
+            navigationStackLayout.Children.Add(legendLayout);
             // The map uses FillAndExpand, so it takes whatever height the bars above and below
             // leave.
             navigationStackLayout.Children.Add(map);
-            navigationStackLayout.Children.Add(horizontalLayout3);
-            navigationStackLayout.Children.Add(horizontalLayout4);
+            navigationStackLayout.Children.Add(networkLayout);
+            navigationStackLayout.Children.Add(buttonLayout);
 
             Content = navigationStackLayout;
         }

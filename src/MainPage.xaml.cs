@@ -446,12 +446,12 @@ namespace Misemoa
         {
             // The response is an envelope whose message.text holds the station list as a JSON
             // string. That string needs a second deserialization.
-            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airBoxRoute)));
+            RootObject rootObject = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airBoxRoute)));
 
             // A null envelope or an empty text adds no pins for this network.
-            if (rootOjb != null && !string.IsNullOrEmpty(rootOjb.message.text))
+            if (rootObject != null && !string.IsNullOrEmpty(rootObject.message.text))
             {
-                List<DustLocation> locationList = JsonConvert.DeserializeObject<List<DustLocation>>(rootOjb.message.text);
+                List<DustLocation> locationList = JsonConvert.DeserializeObject<List<DustLocation>>(rootObject.message.text);
 
                 MakePins(locationList, SourceDataType.AIRBOX);
             }
@@ -459,13 +459,13 @@ namespace Misemoa
 
         private async Task GetAirKoreaData()
         {
-            RootObject rootOjb = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airKoreaRoute)));
+            RootObject rootObject = JsonConvert.DeserializeObject<RootObject>(await Task.Run(() => GetPostData(airKoreaRoute)));
 
-            if (rootOjb != null && !string.IsNullOrEmpty(rootOjb.message.text))
+            if (rootObject != null && !string.IsNullOrEmpty(rootObject.message.text))
             {
-                List<DustLocation> locationList = JsonConvert.DeserializeObject<List<DustLocation>>(rootOjb.message.text);
+                List<DustLocation> locationList = JsonConvert.DeserializeObject<List<DustLocation>>(rootObject.message.text);
 
-                List<DustLocation> locationList2 = new List<DustLocation>();
+                List<DustLocation> measuredLocationList = new List<DustLocation>();
 
                 foreach(DustLocation location in locationList)
                 {
@@ -474,11 +474,11 @@ namespace Misemoa
                     // data gets no such filter.
                     if (!string.IsNullOrEmpty(location.pm25Value) && location.pm25Value != "-")
                     {
-                        locationList2.Add(location);
+                        measuredLocationList.Add(location);
                     }
                 }
 
-                MakePins(locationList2, SourceDataType.AIRKOREA);
+                MakePins(measuredLocationList, SourceDataType.AIRKOREA);
             }
         }
  
@@ -498,12 +498,12 @@ namespace Misemoa
                 {
                     // 16 is the length of "mapInitWithData(". The substring starts just after the
                     // opening parenthesis of the last call on the page.
-                    var removeText1 = responseText.Substring(responseText.LastIndexOf("mapInitWithData(") + 16);
+                    var afterCallText = responseText.Substring(responseText.LastIndexOf("mapInitWithData(") + 16);
                     // Cuts at the first "],{" and keeps the ']', which leaves only the first argument.
                     // For example, "[{..},{..}],{..})" becomes "[{..},{..}]".
-                    var removeText2 = removeText1.Remove(removeText1.IndexOf("],{")+1);
+                    var stationListText = afterCallText.Remove(afterCallText.IndexOf("],{")+1);
 
-                    List<AiQcn> locationList = JsonConvert.DeserializeObject<List<AiQcn>>(removeText2);
+                    List<AiQcn> locationList = JsonConvert.DeserializeObject<List<AiQcn>>(stationListText);
 
                     foreach (AiQcn location in locationList)
                     {
@@ -567,8 +567,7 @@ namespace Misemoa
 
             tRequest.Method = "POST";
 
-            String test = Newtonsoft.Json.JsonConvert.SerializeObject("");
-            Byte[] byteDataParams = UTF8Encoding.UTF8.GetBytes(test);
+            Byte[] byteDataParams = Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(""));
 
             tRequest.ContentType = "application/json; charset=utf-8";
 
@@ -684,8 +683,8 @@ namespace Misemoa
 
         private void OnAppStoreImage()
         {
-            Uri googleplayUri = new Uri("https://itunes.apple.com/kr/app/%eb%af%b8%ec%84%b8%eb%aa%a8%ec%95%84/id0000000000?mt=8");
-            Device.OpenUri(googleplayUri);
+            Uri appStoreUri = new Uri("https://itunes.apple.com/kr/app/%eb%af%b8%ec%84%b8%eb%aa%a8%ec%95%84/id0000000000?mt=8");
+            Device.OpenUri(appStoreUri);
         }
     }
 }

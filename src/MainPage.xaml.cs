@@ -37,7 +37,7 @@ namespace Misemoa
         private static readonly HttpClient client = new HttpClient();
 
         /// <summary>
-        /// Same coordinates as the initial map centre in InitMap.
+        /// The initial map centre in InitMap.
         /// </summary>
         private Position currentPosition = new Position(36.00677876098392, 127.66082354552458);
 
@@ -399,7 +399,7 @@ namespace Misemoa
         private void InitMap()
         {
             // Opens on a 200 km radius around the default centre.
-            map = new CustomMap(MapSpan.FromCenterAndRadius(new Position(36.00677876098392, 127.66082354552458), Distance.FromKilometers(200)))
+            map = new CustomMap(MapSpan.FromCenterAndRadius(currentPosition, Distance.FromKilometers(200)))
             {
                 IsShowingUser = true,
                 MapType = MapType.Street,

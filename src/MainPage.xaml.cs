@@ -22,7 +22,7 @@ namespace Misemoa
 {
     public partial class MainPage : ContentPage
     {
-        private Button aiqcnButton;
+        private Button aqicnButton;
         private String adUnitId = "";
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace Misemoa
                 Padding = new Thickness(5, 3, 5, 3)
             };
 
-            aiqcnButton = new Button
+            aqicnButton = new Button
             {
                 Text = "AQI 보기",
                 TextColor = Color.White,
@@ -225,7 +225,7 @@ namespace Misemoa
             // hidden and "AQI 제거" means they are shown. Both refresh handlers and this click
             // handler compare against these exact strings, so a text change must be made in all of
             // them.
-            aiqcnButton.Clicked += AiqcnButton_Clicked;
+            aqicnButton.Clicked += AqicnButton_Clicked;
 
             BoxView boxView1 = new BoxView { WidthRequest = 10 };
             BoxView boxView2 = new BoxView { WidthRequest = 10 };
@@ -248,7 +248,7 @@ namespace Misemoa
 
             refreshButton.Clicked += RefreshButton_Clicked;
 
-            buttonLayout.Children.Add(aiqcnButton);
+            buttonLayout.Children.Add(aqicnButton);
             buttonLayout.Children.Add(boxView1);
             buttonLayout.Children.Add(refreshButton);
             buttonLayout.Children.Add(boxView2);
@@ -306,7 +306,7 @@ namespace Misemoa
 
             // ClearMapPins also removes the AQI pins, so they are fetched again while the toggle
             // is on.
-            if (aiqcnButton.Text == "AQI 제거")
+            if (aqicnButton.Text == "AQI 제거")
             {
                 GetAqicn();
             }
@@ -320,7 +320,7 @@ namespace Misemoa
             map.Pins.Clear();
         }
 
-        private void AiqcnButton_Clicked(object sender, EventArgs e)
+        private void AqicnButton_Clicked(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
 
@@ -349,7 +349,7 @@ namespace Misemoa
 
             GetMapData();
 
-            if (aiqcnButton.Text == "AQI 제거")
+            if (aqicnButton.Text == "AQI 제거")
             {
                 GetAqicn();
             }
@@ -503,9 +503,9 @@ namespace Misemoa
                     // For example, "[{..},{..}],{..})" becomes "[{..},{..}]".
                     var stationListText = afterCallText.Remove(afterCallText.IndexOf("],{")+1);
 
-                    List<AiQcn> locationList = JsonConvert.DeserializeObject<List<AiQcn>>(stationListText);
+                    List<Aqicn> locationList = JsonConvert.DeserializeObject<List<Aqicn>>(stationListText);
 
-                    foreach (AiQcn location in locationList)
+                    foreach (Aqicn location in locationList)
                     {
                         // Entries whose aqi is "-" get no pin.
                         if (location.aqi != "-")
@@ -514,7 +514,7 @@ namespace Misemoa
                             {
                                 Type = PinType.SearchResult,
                                 Position = new Position(double.Parse(location.g[0], CultureInfo.InvariantCulture), double.Parse(location.g[1], CultureInfo.InvariantCulture)),
-                                Address = SourceDataType.AIQCN,
+                                Address = SourceDataType.AQICN,
                                 Id = location.x,
                                 Label = location.aqi
                             };

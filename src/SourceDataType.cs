@@ -7,6 +7,6 @@ namespace Misemoa
     {
         public const string AIRBOX = "AIRBOX";
         public const string AIRKOREA = "AIRKOREA";
-        public const string AIQCN = "AIQCN";
+        public const string AQICN = "AQICN";
     }
 }

@@ -55,8 +55,8 @@ namespace Misemoa.Tests
             string screen = Screen(app);
 
             Assert.Equal(2, Count(Output.ToString(), "ad: "));
-            Assert.Contains("pin: AIQCN 99 34.9, 126.9", screen);
-            Assert.DoesNotContain("pin: AIQCN 55", screen);
+            Assert.Contains("pin: AQICN 99 34.9, 126.9", screen);
+            Assert.DoesNotContain("pin: AQICN 55", screen);
             Assert.Equal(4, Count(screen, "pin: "));
         }
 
@@ -70,10 +70,10 @@ namespace Misemoa.Tests
             Host.Tap(app, "AQI 제거");
             string removed = Screen(app);
 
-            Assert.Contains("pin: AIQCN 55 33.1, 126.1", shown);
-            Assert.Equal(1, Count(shown, "AIQCN"));
+            Assert.Contains("pin: AQICN 55 33.1, 126.1", shown);
+            Assert.Equal(1, Count(shown, "AQICN"));
             Assert.Contains("buttons: AQI 제거", shown);
-            Assert.DoesNotContain("AIQCN", removed);
+            Assert.DoesNotContain("AQICN", removed);
             Assert.Equal(3, Count(removed, "pin: "));
             Assert.Contains("buttons: AQI 보기", removed);
         }

@@ -102,7 +102,7 @@ namespace Misemoa.Tests
             Host.Tap(app, "AQI 보기");
             string screen = Screen(app);
 
-            Assert.DoesNotContain("AIQCN", screen);
+            Assert.DoesNotContain("AQICN", screen);
             Assert.DoesNotContain("popup:", screen);
         }
 
@@ -119,7 +119,7 @@ namespace Misemoa.Tests
                 string screen = Screen(app);
 
                 Assert.Contains("pin: AIRKOREA 23 37.1, 127.1", screen);
-                Assert.Contains("pin: AIQCN 55 33.1, 126.1", screen);
+                Assert.Contains("pin: AQICN 55 33.1, 126.1", screen);
             }
             finally
             {

@@ -13,7 +13,6 @@ using Plugin.Geolocator;
 using Rg.Plugins.Popup.Extensions;
 using Misemoa.Controls;
 using System.Net.Http;
-using System.Net.Mail;
 using Plugin.LatestVersion;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -584,7 +583,7 @@ namespace Misemoa
             //  응답
             using (WebResponse tResponse = tRequest.GetResponse())
             {
-                System.Console.WriteLine(((HttpWebResponse)tResponse).StatusDescription);
+                Console.WriteLine(((HttpWebResponse)tResponse).StatusDescription);
 
                 Stream responseDataStream = tResponse.GetResponseStream();
                 StreamReader responseReader = new StreamReader(responseDataStream);
